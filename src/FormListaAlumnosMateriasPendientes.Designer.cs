@@ -133,6 +133,7 @@ namespace ListaAlumnosYsusMateriasPendientes
             this.textBoxCarrera.ForeColor = System.Drawing.Color.Black;
             this.textBoxCarrera.Location = new System.Drawing.Point(351, 71);
             this.textBoxCarrera.Name = "textBoxCarrera";
+            this.textBoxCarrera.ReadOnly = true;
             this.textBoxCarrera.Size = new System.Drawing.Size(106, 21);
             this.textBoxCarrera.TabIndex = 5;
             this.textBoxCarrera.TabStop = false;
@@ -147,6 +148,7 @@ namespace ListaAlumnosYsusMateriasPendientes
             this.textBoxGeneracionIni.ForeColor = System.Drawing.Color.Black;
             this.textBoxGeneracionIni.Location = new System.Drawing.Point(546, 71);
             this.textBoxGeneracionIni.Name = "textBoxGeneracionIni";
+            this.textBoxGeneracionIni.ReadOnly = true;
             this.textBoxGeneracionIni.Size = new System.Drawing.Size(49, 21);
             this.textBoxGeneracionIni.TabIndex = 7;
             this.textBoxGeneracionIni.TabStop = false;
@@ -175,6 +177,7 @@ namespace ListaAlumnosYsusMateriasPendientes
             this.textBoxGeneracionFin.ForeColor = System.Drawing.Color.Black;
             this.textBoxGeneracionFin.Location = new System.Drawing.Point(684, 71);
             this.textBoxGeneracionFin.Name = "textBoxGeneracionFin";
+            this.textBoxGeneracionFin.ReadOnly = true;
             this.textBoxGeneracionFin.Size = new System.Drawing.Size(49, 21);
             this.textBoxGeneracionFin.TabIndex = 9;
             this.textBoxGeneracionFin.TabStop = false;
@@ -202,6 +205,7 @@ namespace ListaAlumnosYsusMateriasPendientes
             this.textBoxEstatus.ForeColor = System.Drawing.Color.Black;
             this.textBoxEstatus.Location = new System.Drawing.Point(854, 71);
             this.textBoxEstatus.Name = "textBoxEstatus";
+            this.textBoxEstatus.ReadOnly = true;
             this.textBoxEstatus.Size = new System.Drawing.Size(215, 21);
             this.textBoxEstatus.TabIndex = 11;
             this.textBoxEstatus.TabStop = false;

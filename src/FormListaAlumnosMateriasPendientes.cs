@@ -474,8 +474,9 @@ namespace ListaAlumnosYsusMateriasPendientes
 
         private void textBoxMateria_Leave(object sender, EventArgs e)
         {
-            // The list stays open only if it has focus at this point, as after the Down key.
-            if (!dataGridViewOpcionesBusqueda.Focused) dataGridViewOpcionesBusqueda.Visible = false;
+            // The list stays open only if it has focus at this point, as after the Down key. Mono
+            // raises Leave before moving the focus, when the list is already the active control.
+            if (!dataGridViewOpcionesBusqueda.Focused && ActiveControl != dataGridViewOpcionesBusqueda) dataGridViewOpcionesBusqueda.Visible = false;
         }
 
         private void dataGridViewOpcionesBusqueda_SelectionChanged(object sender, EventArgs e)
@@ -484,6 +485,8 @@ namespace ListaAlumnosYsusMateriasPendientes
             // TextChanged, which clears the report, but not KeyDown, so the list is not rebuilt.
             if (dataGridViewOpcionesBusqueda.Visible)
             {
+                // Mono's arrow keys select the cell, not the row, so the current row is selected here.
+                if (dataGridViewOpcionesBusqueda.Focused && dataGridViewOpcionesBusqueda.CurrentRow != null) dataGridViewOpcionesBusqueda.CurrentRow.Selected = true;
                 if (dataGridViewOpcionesBusqueda.SelectedRows.Count > 0)
                 {
                     textBoxMateria.Text = dataGridViewOpcionesBusqueda.Rows[dataGridViewOpcionesBusqueda.SelectedRows[0].Index].Cells[0].Value.ToString();
