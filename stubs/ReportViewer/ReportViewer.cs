@@ -49,11 +49,8 @@ namespace Microsoft.Reporting.WinForms
 
         public LocalReport LocalReport { get; private set; }
         public ZoomMode ZoomMode { get; set; }
-        public DisplayMode DisplayMode { get; private set; }
-
         public void SetDisplayMode(DisplayMode modo)
         {
-            DisplayMode = modo;
         }
 
         public void RefreshReport()
@@ -63,8 +60,7 @@ namespace Microsoft.Reporting.WinForms
             XElement dataSet;
             using (rdlc) dataSet = XDocument.Load(rdlc).Descendants().First(e => e.Name.LocalName == "DataSet");
             string[] campos = dataSet.Descendants().Where(e => e.Name.LocalName == "DataField").Select(e => e.Value).ToArray();
-            ReportDataSource origen = LocalReport.DataSources.FirstOrDefault(d => d.Name == (string)dataSet.Attribute("Name"));
-            if (origen == null) throw new InvalidOperationException("A data source instance has not been supplied for the data source '" + (string)dataSet.Attribute("Name") + "'.");
+            ReportDataSource origen = LocalReport.DataSources.First(d => d.Name == (string)dataSet.Attribute("Name"));
             Clear();
             foreach (string campo in campos) cuadricula.Columns.Add(campo, campo);
             foreach (object fila in (IEnumerable)origen.Value)

@@ -59,7 +59,7 @@ namespace SqlServer
         }
 
         /// <summary>The only T-SQL that is translated: dbo., TOP (100) PERCENT and + between strings.</summary>
-        public static string Traduce(string sql)
+        static string Traduce(string sql)
         {
             sql = Regex.Replace(sql, @"\bdbo\.", "", RegexOptions.IgnoreCase);
             sql = Regex.Replace(sql, @"\bTOP\s*\(\s*100\s*\)\s*PERCENT\b", "", RegexOptions.IgnoreCase);
@@ -98,7 +98,6 @@ namespace SqlServer
                             case 0x10: Login(mensaje, respuesta); break;
                             case 0x01: Lote(mensaje, respuesta); break;
                             case 0x03: Rpc(mensaje, respuesta); break;
-                            case 0x06: Done(respuesta, 0xFD, 0x20, 0); break; // attention
                             default: return;
                         }
                         Envia(red, ((MemoryStream)respuesta.BaseStream).ToArray());
@@ -177,20 +176,13 @@ namespace SqlServer
             var r = new BinaryReader(new MemoryStream(rpc));
             r.ReadBytes(r.ReadInt32() - 4);
             ushort largoNombre = r.ReadUInt16();
-            string procedimiento = largoNombre == 0xFFFF ? (r.ReadUInt16() == 10 ? "sp_executesql" : "")
-                                                         : Encoding.Unicode.GetString(r.ReadBytes(2 * largoNombre));
-            r.ReadUInt16();
+            r.ReadBytes(largoNombre == 0xFFFF ? 4 : 2 * largoNombre + 2); // sp_executesql, by id or by name, and its flags
             var parametros = new List<SqliteParameter>();
             while (r.BaseStream.Position < r.BaseStream.Length)
             {
                 string nombre = Encoding.Unicode.GetString(r.ReadBytes(2 * r.ReadByte()));
                 r.ReadByte();
                 parametros.Add(new SqliteParameter(nombre, LeeValor(r)));
-            }
-            if (!procedimiento.Equals("sp_executesql", StringComparison.OrdinalIgnoreCase) || parametros.Count == 0)
-            {
-                Error(w, "Could not find stored procedure '" + procedimiento + "'.");
-                return;
             }
             // sp_executesql: the statement, the parameter declarations, then the values.
             Ejecuta((string)parametros[0].Value, parametros.Skip(2).ToList(), w);
@@ -206,18 +198,12 @@ namespace SqlServer
                 ushort largo = r.ReadUInt16();
                 return largo == 0xFFFF ? null : Encoding.Unicode.GetString(r.ReadBytes(largo));
             }
-            if (tipo != 0x26 && tipo != 0x6D && tipo != 0x68) throw new NotSupportedException("TDS type " + tipo);
+            if (tipo != 0x26 && tipo != 0x6D) throw new NotSupportedException("TDS type " + tipo);
             r.ReadByte();
             byte[] valor = r.ReadBytes(r.ReadByte());
             if (valor.Length == 0) return null;
-            if (tipo == 0x6D) return valor.Length == 4 ? BitConverter.ToSingle(valor, 0) : BitConverter.ToDouble(valor, 0);
-            switch (valor.Length)
-            {
-                case 1: return (long)valor[0];
-                case 2: return (long)BitConverter.ToInt16(valor, 0);
-                case 4: return (long)BitConverter.ToInt32(valor, 0);
-                default: return BitConverter.ToInt64(valor, 0);
-            }
+            if (tipo == 0x6D) return BitConverter.ToDouble(valor, 0);
+            return valor.Length == 4 ? BitConverter.ToInt32(valor, 0) : BitConverter.ToInt64(valor, 0);
         }
 
         void Ejecuta(string sql, List<SqliteParameter> parametros, BinaryWriter w)
