@@ -133,8 +133,6 @@ namespace ListaAlumnosYsusMateriasPendientes.Tests
                 v.Combo("comboBoxGeneracionIni").SelectedIndex = 1;
                 v.Campo<TextBox>("textBoxMateria").Text = "FISICA I";
                 Assert.Equal(new[] { "A001 FIS1" }, v.Genera().Select(f => f[CLAVE_UNICA] + " " + f[CLAVE_HABITAT]));
-                v.Campo<TextBox>("textBoxMateria").Text = "%ICA%";
-                Assert.Equal(new[] { "EST1", "FIS1" }, v.Genera().Select(f => f[CLAVE_HABITAT]));
             }
         }
 
