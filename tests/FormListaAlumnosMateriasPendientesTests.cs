@@ -133,6 +133,9 @@ namespace ListaAlumnosYsusMateriasPendientes.Tests
                 v.Combo("comboBoxGeneracionIni").SelectedIndex = 1;
                 v.Campo<TextBox>("textBoxMateria").Text = "FISICA I";
                 Assert.Equal(new[] { "A001 FIS1" }, v.Genera().Select(f => f[CLAVE_UNICA] + " " + f[CLAVE_HABITAT]));
+                // A wildcard inside the text, or a bracket, is matched as typed.
+                v.Campo<TextBox>("textBoxMateria").Text = "FISICA% [I]";
+                Assert.Empty(v.Genera());
             }
         }
 
