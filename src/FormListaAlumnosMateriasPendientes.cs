@@ -233,11 +233,12 @@ namespace ListaAlumnosYsusMateriasPendientes
                     else
                     {
                         // The typed text is used as a whole pattern with no added wildcards, so it
-                        // must match the full name unless it starts or ends with its own wildcard.
-                        // Any other wildcard, and any bracket, is bracketed to match as typed, since
-                        // the filter takes wildcards only at the ends. An empty box becomes "%",
-                        // which keeps every subject. The quote is doubled for the filter literal.
+                        // must match the full name unless it starts or ends with its own wildcard. An empty
+                        // box becomes "%", which keeps every subject. The quote is doubled for the
+                        // filter literal.
                         string texto_busqueda = textBoxMateria.Text.Trim() == "" ? "%" : textBoxMateria.Text.Trim();
+                        // The filter takes wildcards only at the ends, so any other wildcard, and any
+                        // bracket, is bracketed to match as typed.
                         texto_busqueda = Regex.Replace(texto_busqueda, @"(?<=.)[*%](?=.)|[\[\]]", "[$0]");
                         DataRow[] mats = materias.Select("nombre LIKE '"+texto_busqueda.Replace("'", "''")+"'");
                         for (int y = 0; y < mats.Length; y++)
@@ -429,7 +430,8 @@ namespace ListaAlumnosYsusMateriasPendientes
             }
 
             // Matching runs on key plus name, so the typed text can hit either. Only the name is
-            // shown. Wildcards and brackets are bracketed to match as typed.
+            // shown.
+            // Wildcards and brackets are bracketed to match as typed.
             consulta = OPCIONES_MATERIAS.Select(" clave_habitat + ' ' + materia LIKE '%" + Regex.Replace(valor_busqueda.Replace("'", "''"), @"[*%\[\]]", "[$0]") + "%'");
 
             // The list opens 21 px below the search box.
