@@ -11,7 +11,7 @@ namespace ListaAlumnosYsusMateriasPendientes
 {
     public partial class FormListaAlumnosMateriasPendientes : Form
     {
-        string CADAENA_CONEXION = "";
+        string CADENA_CONEXION = "";
 
         bool CONFIGURADO = false;
         string P_CARRERA = "";
@@ -30,7 +30,7 @@ namespace ListaAlumnosYsusMateriasPendientes
         DataTable OPCIONES_MATERIAS = new DataTable();
         public FormListaAlumnosMateriasPendientes(string cadena_conexion)
         {
-            CADAENA_CONEXION = cadena_conexion;
+            CADENA_CONEXION = cadena_conexion;
             InitializeComponent();
 
         }
@@ -61,7 +61,7 @@ namespace ListaAlumnosYsusMateriasPendientes
         {
             // The report's table adapter must use the same database as the direct queries, so this
             // runs before anything else on load.
-            this.impresion_AlumnosYsusMateriasPendientesTableAdapter.Connection.ConnectionString = CADAENA_CONEXION;
+            this.impresion_AlumnosYsusMateriasPendientesTableAdapter.Connection.ConnectionString = CADENA_CONEXION;
         }
 
         void cargarDatosFacultad()
@@ -269,7 +269,7 @@ namespace ListaAlumnosYsusMateriasPendientes
         {
             // Fill adds rows to whatever the table already holds. Callers that requery must pass a
             // new table, or old rows stay mixed in.
-            SqlDataAdapter adaptador = new SqlDataAdapter(txt_consulta, CADAENA_CONEXION);
+            SqlDataAdapter adaptador = new SqlDataAdapter(txt_consulta, CADENA_CONEXION);
             if (parametros != null) adaptador.SelectCommand.Parameters.AddRange(parametros);
             adaptador.Fill(consulta);
         }
