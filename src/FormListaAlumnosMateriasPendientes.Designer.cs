@@ -25,7 +25,7 @@ namespace ListaAlumnosYsusMateriasPendientes
             this.impresionAlumnosYsusMateriasPendientesBindingSource = new System.Windows.Forms.BindingSource(this.components);
             this.impresion_AlumnosYsusMateriasPendientesTableAdapter = new ListaAlumnosYsusMateriasPendientes.escolarDataSetTableAdapters.Impresion_AlumnosYsusMateriasPendientesTableAdapter();
             this.reportViewerLista = new Microsoft.Reporting.WinForms.ReportViewer();
-            this.button1 = new System.Windows.Forms.Button();
+            this.buttonGenerar = new System.Windows.Forms.Button();
             this.labelTitulo = new System.Windows.Forms.Label();
             this.timerInicia = new System.Windows.Forms.Timer(this.components);
             this.comboBoxCarrera = new System.Windows.Forms.ComboBox();
@@ -84,18 +84,18 @@ namespace ListaAlumnosYsusMateriasPendientes
             this.reportViewerLista.Size = new System.Drawing.Size(1168, 702);
             this.reportViewerLista.TabIndex = 0;
             // 
-            // button1
+            // buttonGenerar
             // 
-            this.button1.Location = new System.Drawing.Point(1098, 69);
-            this.button1.Margin = new System.Windows.Forms.Padding(3, 4, 3, 4);
-            this.button1.Name = "button1";
-            this.button1.Size = new System.Drawing.Size(77, 24);
-            this.button1.TabIndex = 1;
-            this.button1.TabStop = false;
-            this.button1.Text = "Generar";
-            this.button1.UseVisualStyleBackColor = true;
-            this.button1.Click += new System.EventHandler(this.button1_Click);
-            this.button1.Enter += new System.EventHandler(this.button1_Enter);
+            this.buttonGenerar.Location = new System.Drawing.Point(1098, 69);
+            this.buttonGenerar.Margin = new System.Windows.Forms.Padding(3, 4, 3, 4);
+            this.buttonGenerar.Name = "buttonGenerar";
+            this.buttonGenerar.Size = new System.Drawing.Size(77, 24);
+            this.buttonGenerar.TabIndex = 1;
+            this.buttonGenerar.TabStop = false;
+            this.buttonGenerar.Text = "Generar";
+            this.buttonGenerar.UseVisualStyleBackColor = true;
+            this.buttonGenerar.Click += new System.EventHandler(this.buttonGenerar_Click);
+            this.buttonGenerar.Enter += new System.EventHandler(this.buttonGenerar_Enter);
             // 
             // labelTitulo
             // 
@@ -381,7 +381,7 @@ namespace ListaAlumnosYsusMateriasPendientes
             this.Controls.Add(this.comboBoxCarrera);
             this.Controls.Add(this.pictureBoxEspera);
             this.Controls.Add(this.labelTitulo);
-            this.Controls.Add(this.button1);
+            this.Controls.Add(this.buttonGenerar);
             this.Controls.Add(this.reportViewerLista);
             this.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.ForeColor = System.Drawing.Color.Black;
@@ -391,7 +391,7 @@ namespace ListaAlumnosYsusMateriasPendientes
             this.Name = "FormListaAlumnosMateriasPendientes";
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = " ";
-            this.Load += new System.EventHandler(this.Form1_Load);
+            this.Load += new System.EventHandler(this.FormListaAlumnosMateriasPendientes_Load);
             ((System.ComponentModel.ISupportInitialize)(this.Impresion_AlumnosYsusMateriasPendientesBindingSource)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.escolarDataSet)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.impresionAlumnosYsusMateriasPendientesBindingSource)).EndInit();
@@ -407,7 +407,7 @@ namespace ListaAlumnosYsusMateriasPendientes
         private ListaAlumnosYsusMateriasPendientes.escolarDataSetTableAdapters.Impresion_AlumnosYsusMateriasPendientesTableAdapter impresion_AlumnosYsusMateriasPendientesTableAdapter;
         private Microsoft.Reporting.WinForms.ReportViewer reportViewerLista;
         private System.Windows.Forms.BindingSource Impresion_AlumnosYsusMateriasPendientesBindingSource;
-        private System.Windows.Forms.Button button1;
+        private System.Windows.Forms.Button buttonGenerar;
         private System.Windows.Forms.Label labelTitulo;
         private System.Windows.Forms.PictureBox pictureBoxEspera;
         private System.Windows.Forms.Timer timerInicia;

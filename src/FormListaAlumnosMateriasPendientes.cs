@@ -35,7 +35,7 @@ namespace ListaAlumnosYsusMateriasPendientes
 
         }
 
-        private void Form1_Load(object sender, EventArgs e)
+        private void FormListaAlumnosMateriasPendientes_Load(object sender, EventArgs e)
         {
             cambiaCadenasDeConexion();
 
@@ -121,7 +121,7 @@ namespace ListaAlumnosYsusMateriasPendientes
             CARRERAS.Rows.InsertAt(row, 0);
         }
 
-        private void button1_Click(object sender, EventArgs e)
+        private void buttonGenerar_Click(object sender, EventArgs e)
         {
             realizaBusqueda();
         }
@@ -597,7 +597,7 @@ namespace ListaAlumnosYsusMateriasPendientes
             labelTitulo.Focus();
         }
 
-        private void button1_Enter(object sender, EventArgs e)
+        private void buttonGenerar_Enter(object sender, EventArgs e)
         {
             labelTitulo.Focus();
         }

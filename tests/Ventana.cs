@@ -51,7 +51,7 @@ namespace ListaAlumnosYsusMateriasPendientes.Tests
         /// <summary>Clicks "Generar" and returns the report's rows, each as its cells' texts.</summary>
         public string[][] Genera()
         {
-            Campo<Button>("button1").PerformClick();
+            Campo<Button>("buttonGenerar").PerformClick();
             Espera(() => !Campo<PictureBox>("pictureBoxEspera").Visible);
             return Reporte();
         }
