@@ -36,15 +36,15 @@ namespace ListaAlumnosYsusMateriasPendientes
             this.comboBoxGeneracionFin = new System.Windows.Forms.ComboBox();
             this.textBoxEstatus = new System.Windows.Forms.TextBox();
             this.comboBoxEstatus = new System.Windows.Forms.ComboBox();
-            this.label1 = new System.Windows.Forms.Label();
-            this.label2 = new System.Windows.Forms.Label();
-            this.label3 = new System.Windows.Forms.Label();
-            this.label5 = new System.Windows.Forms.Label();
+            this.labelCarrera = new System.Windows.Forms.Label();
+            this.labelGeneracionIni = new System.Windows.Forms.Label();
+            this.labelEstatus = new System.Windows.Forms.Label();
+            this.labelGeneracionFin = new System.Windows.Forms.Label();
             this.pictureBoxEspera = new System.Windows.Forms.PictureBox();
             this.dataGridViewOpcionesBusqueda = new System.Windows.Forms.DataGridView();
             this.busqueda = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.textBoxMateria = new System.Windows.Forms.TextBox();
-            this.label4 = new System.Windows.Forms.Label();
+            this.labelMateria = new System.Windows.Forms.Label();
             this.timerDibujaBusqueda = new System.Windows.Forms.Timer(this.components);
             ((System.ComponentModel.ISupportInitialize)(this.Impresion_AlumnosYsusMateriasPendientesBindingSource)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.escolarDataSet)).BeginInit();
@@ -225,45 +225,45 @@ namespace ListaAlumnosYsusMateriasPendientes
             this.comboBoxEstatus.TabStop = false;
             this.comboBoxEstatus.SelectedIndexChanged += new System.EventHandler(this.comboBoxEstatus_SelectedIndexChanged);
             // 
-            // label1
+            // labelCarrera
             // 
-            this.label1.AutoSize = true;
-            this.label1.Font = new System.Drawing.Font("Arial", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.label1.Location = new System.Drawing.Point(294, 75);
-            this.label1.Name = "label1";
-            this.label1.Size = new System.Drawing.Size(57, 14);
-            this.label1.TabIndex = 12;
-            this.label1.Text = "CARRERA";
+            this.labelCarrera.AutoSize = true;
+            this.labelCarrera.Font = new System.Drawing.Font("Arial", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.labelCarrera.Location = new System.Drawing.Point(294, 75);
+            this.labelCarrera.Name = "labelCarrera";
+            this.labelCarrera.Size = new System.Drawing.Size(57, 14);
+            this.labelCarrera.TabIndex = 12;
+            this.labelCarrera.Text = "CARRERA";
             // 
-            // label2
+            // labelGeneracionIni
             // 
-            this.label2.AutoSize = true;
-            this.label2.Font = new System.Drawing.Font("Arial", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.label2.Location = new System.Drawing.Point(477, 75);
-            this.label2.Name = "label2";
-            this.label2.Size = new System.Drawing.Size(68, 14);
-            this.label2.TabIndex = 13;
-            this.label2.Text = "GEN. INICIAL";
+            this.labelGeneracionIni.AutoSize = true;
+            this.labelGeneracionIni.Font = new System.Drawing.Font("Arial", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.labelGeneracionIni.Location = new System.Drawing.Point(477, 75);
+            this.labelGeneracionIni.Name = "labelGeneracionIni";
+            this.labelGeneracionIni.Size = new System.Drawing.Size(68, 14);
+            this.labelGeneracionIni.TabIndex = 13;
+            this.labelGeneracionIni.Text = "GEN. INICIAL";
             // 
-            // label3
+            // labelEstatus
             // 
-            this.label3.AutoSize = true;
-            this.label3.Font = new System.Drawing.Font("Arial", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.label3.Location = new System.Drawing.Point(755, 75);
-            this.label3.Name = "label3";
-            this.label3.Size = new System.Drawing.Size(96, 14);
-            this.label3.TabIndex = 14;
-            this.label3.Text = "ESTATUS ACTUAL";
+            this.labelEstatus.AutoSize = true;
+            this.labelEstatus.Font = new System.Drawing.Font("Arial", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.labelEstatus.Location = new System.Drawing.Point(755, 75);
+            this.labelEstatus.Name = "labelEstatus";
+            this.labelEstatus.Size = new System.Drawing.Size(96, 14);
+            this.labelEstatus.TabIndex = 14;
+            this.labelEstatus.Text = "ESTATUS ACTUAL";
             // 
-            // label5
+            // labelGeneracionFin
             // 
-            this.label5.AutoSize = true;
-            this.label5.Font = new System.Drawing.Font("Arial", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.label5.Location = new System.Drawing.Point(618, 75);
-            this.label5.Name = "label5";
-            this.label5.Size = new System.Drawing.Size(63, 14);
-            this.label5.TabIndex = 16;
-            this.label5.Text = "GEN. FINAL";
+            this.labelGeneracionFin.AutoSize = true;
+            this.labelGeneracionFin.Font = new System.Drawing.Font("Arial", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.labelGeneracionFin.Location = new System.Drawing.Point(618, 75);
+            this.labelGeneracionFin.Name = "labelGeneracionFin";
+            this.labelGeneracionFin.Size = new System.Drawing.Size(63, 14);
+            this.labelGeneracionFin.TabIndex = 16;
+            this.labelGeneracionFin.Text = "GEN. FINAL";
             // 
             // pictureBoxEspera
             // 
@@ -343,15 +343,15 @@ namespace ListaAlumnosYsusMateriasPendientes
             this.textBoxMateria.KeyDown += new System.Windows.Forms.KeyEventHandler(this.textBoxMateria_KeyDown);
             this.textBoxMateria.Leave += new System.EventHandler(this.textBoxMateria_Leave);
             // 
-            // label4
+            // labelMateria
             // 
-            this.label4.AutoSize = true;
-            this.label4.Font = new System.Drawing.Font("Arial", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.label4.Location = new System.Drawing.Point(16, 74);
-            this.label4.Name = "label4";
-            this.label4.Size = new System.Drawing.Size(51, 14);
-            this.label4.TabIndex = 48;
-            this.label4.Text = "MATERIA";
+            this.labelMateria.AutoSize = true;
+            this.labelMateria.Font = new System.Drawing.Font("Arial", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.labelMateria.Location = new System.Drawing.Point(16, 74);
+            this.labelMateria.Name = "labelMateria";
+            this.labelMateria.Size = new System.Drawing.Size(51, 14);
+            this.labelMateria.TabIndex = 48;
+            this.labelMateria.Text = "MATERIA";
             // 
             // timerDibujaBusqueda
             // 
@@ -365,12 +365,12 @@ namespace ListaAlumnosYsusMateriasPendientes
             this.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(221)))), ((int)(((byte)(224)))), ((int)(((byte)(235)))));
             this.ClientSize = new System.Drawing.Size(1194, 822);
             this.Controls.Add(this.dataGridViewOpcionesBusqueda);
-            this.Controls.Add(this.label4);
+            this.Controls.Add(this.labelMateria);
             this.Controls.Add(this.textBoxMateria);
-            this.Controls.Add(this.label5);
-            this.Controls.Add(this.label3);
-            this.Controls.Add(this.label2);
-            this.Controls.Add(this.label1);
+            this.Controls.Add(this.labelGeneracionFin);
+            this.Controls.Add(this.labelEstatus);
+            this.Controls.Add(this.labelGeneracionIni);
+            this.Controls.Add(this.labelCarrera);
             this.Controls.Add(this.textBoxEstatus);
             this.Controls.Add(this.comboBoxEstatus);
             this.Controls.Add(this.textBoxGeneracionFin);
@@ -419,14 +419,14 @@ namespace ListaAlumnosYsusMateriasPendientes
         private System.Windows.Forms.ComboBox comboBoxGeneracionFin;
         private System.Windows.Forms.TextBox textBoxEstatus;
         private System.Windows.Forms.ComboBox comboBoxEstatus;
-        private System.Windows.Forms.Label label1;
-        private System.Windows.Forms.Label label2;
-        private System.Windows.Forms.Label label3;
-        private System.Windows.Forms.Label label5;
+        private System.Windows.Forms.Label labelCarrera;
+        private System.Windows.Forms.Label labelGeneracionIni;
+        private System.Windows.Forms.Label labelEstatus;
+        private System.Windows.Forms.Label labelGeneracionFin;
         private System.Windows.Forms.DataGridView dataGridViewOpcionesBusqueda;
         private System.Windows.Forms.DataGridViewTextBoxColumn busqueda;
         private System.Windows.Forms.TextBox textBoxMateria;
-        private System.Windows.Forms.Label label4;
+        private System.Windows.Forms.Label labelMateria;
         private System.Windows.Forms.Timer timerDibujaBusqueda;
     }
 }
