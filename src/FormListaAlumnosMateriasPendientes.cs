@@ -444,21 +444,21 @@ namespace ListaAlumnosYsusMateriasPendientes
                 int pos = 0;
                 for (int x = 0; x < consulta.Length; x++)
                 {
-                    string alum = "";
+                    string materia = "";
                     // Only a name equal to the one just added is skipped. Duplicates that are not
                     // next to each other still appear.
-                    if (texto == consulta[x]["materia"].ToString()) alum = "";
+                    if (texto == consulta[x]["materia"].ToString()) materia = "";
                     else
                     {
-                        alum = consulta[x]["materia"].ToString();
-                        texto = alum;
+                        materia = consulta[x]["materia"].ToString();
+                        texto = materia;
                     }
-                    if (alum != "")
+                    if (materia != "")
                     {
                         DataGridViewRow dgvr = new DataGridViewRow();
                         dgvr.Height = 23;
                         dataGridViewOpcionesBusqueda.Rows.Add();
-                        dataGridViewOpcionesBusqueda.Rows[pos].Cells[0].Value = alum;
+                        dataGridViewOpcionesBusqueda.Rows[pos].Cells[0].Value = materia;
                         pos++;
                     }
 
