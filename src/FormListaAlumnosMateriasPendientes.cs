@@ -422,7 +422,7 @@ namespace ListaAlumnosYsusMateriasPendientes
         int dibujaBusqueda()
         {
             DataRow[] consulta = null;
-            string valor_busqueda = textBoxMateria.Text.ToString().Trim().ToUpper();
+            string valor_busqueda = textBoxMateria.Text.Trim().ToUpper();
             if (valor_busqueda == "")
             {
                 dataGridViewOpcionesBusqueda.Visible = false;
@@ -455,8 +455,6 @@ namespace ListaAlumnosYsusMateriasPendientes
                     }
                     if (materia != "")
                     {
-                        DataGridViewRow dgvr = new DataGridViewRow();
-                        dgvr.Height = 23;
                         dataGridViewOpcionesBusqueda.Rows.Add();
                         dataGridViewOpcionesBusqueda.Rows[pos].Cells[0].Value = materia;
                         pos++;
